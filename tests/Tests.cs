@@ -18,7 +18,7 @@ public class Tests
 
     static (string Output, int ExitCode) RunProgram(string driveC, string path)
     {
-        var info = new ProcessStartInfo("mono", Path.Combine(Root, "001_ConsoleApplication1/bin/Debug/net48/ConsoleApplication1.exe")) { RedirectStandardOutput = true };
+        var info = new ProcessStartInfo("mono", Path.Combine(Root, "ConsoleApplication1/bin/Debug/net48/ConsoleApplication1.exe")) { RedirectStandardOutput = true };
         info.Environment["DRIVE_C"] = driveC;
         info.Environment["PATH"] = path;
         using var process = Process.Start(info)!;
